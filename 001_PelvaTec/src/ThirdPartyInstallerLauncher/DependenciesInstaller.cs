@@ -19,14 +19,16 @@ namespace PelvaTec.ThirdPartyInstallerLauncher
             try
             {
                 ProcessStartInfo startInfo = new ProcessStartInfo(System.IO.Path.Combine(Path.GetDirectoryName(Assembly.GetEntryAssembly().Location), LaunchAtomSDKInstaller.Helper.Constants.PelvaTecInstallerExeName));
-                Process process = Process.Start(startInfo);                
-                // Polled once a second so the await frees the calling thread; exit is noticed up
-                // to a second late.
-                while (!process.HasExited)
+                using (Process process = Process.Start(startInfo))
                 {
-                    await Task.Delay(1000);
+                    // Polled once a second so the await frees the calling thread; exit is noticed up
+                    // to a second late.
+                    while (!process.HasExited)
+                    {
+                        await Task.Delay(1000);
+                    }
+                    return process.ExitCode;
                 }
-                return process.ExitCode;
             }
             catch (Exception)
             {              
