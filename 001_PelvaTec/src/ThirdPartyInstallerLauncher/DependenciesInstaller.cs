@@ -18,7 +18,7 @@ namespace PelvaTec.ThirdPartyInstallerLauncher
         {
             try
             {
-                ProcessStartInfo startInfo = new ProcessStartInfo(System.IO.Path.Combine(Path.GetDirectoryName(Assembly.GetEntryAssembly().Location), LaunchAtomSDKInstaller.Helper.Constants.PelvaTecInstallerExeName));
+                ProcessStartInfo startInfo = new ProcessStartInfo(Path.Combine(Path.GetDirectoryName(Assembly.GetEntryAssembly().Location), LaunchAtomSDKInstaller.Helper.Constants.PelvaTecInstallerExeName));
                 using (Process process = Process.Start(startInfo))
                 {
                     // Polled once a second so the await frees the calling thread; exit is noticed up
